@@ -48,6 +48,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
              dbOperator = new DBOperator(DBFileFullName, false);
             // Guarantees the table exists before any query in this class runs.
             CreateTable();
+            HouseDbHelper.CreateTable(dbOperator);
         }
         /// <summary>
         /// 判断v1.0的表是否存在

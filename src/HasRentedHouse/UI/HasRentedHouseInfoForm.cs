@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using HouseClient.HouseManage.Rented;
-using HouseClient.HouseManage.RentManage;
 
 namespace HouseClient.HouseManage.HasRentedHouse.UI
 {

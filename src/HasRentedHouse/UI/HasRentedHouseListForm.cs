@@ -5,9 +5,8 @@ using System.Windows.Forms;
 using HouseClient.Common;
 using HouseClient.HouseManage.Rented;
 using HouseClient.UI.Controls;
-using HouseCommon.Model;
+using Gipmis.Client.Controls;
 using HouseManageCommon;
-using HouseManageCommon.DAL;
 
 namespace HouseClient.HouseManage.HasRentedHouse.UI
 {

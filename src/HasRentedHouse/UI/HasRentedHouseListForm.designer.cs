@@ -1,4 +1,5 @@
 using Gipmis.Client.Controls;
+using HouseClient.UI.Controls;
 namespace HouseClient.HouseManage.HasRentedHouse.UI
 {
     partial class HasRentedHouseListForm

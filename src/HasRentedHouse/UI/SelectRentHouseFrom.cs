@@ -9,6 +9,7 @@ using System.Data.SQLite;
 
 using Gipmis.Client;
 using Gipmis.Client.Controls;
+using HouseClient.UI.Controls;
 using HouseCommon;
 using HouseManageCommon;
 
@@ -456,6 +457,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             this.pgRent.PageIndex = 1;
             this.pgRent.Size = new System.Drawing.Size(217, 26);
             this.pgRent.TabIndex = 291;
+            this.pgRent.PageIndexChanged += new System.EventHandler(this.but_Search_Click);
             // 
             // dgv
             // 

@@ -1,0 +1,10 @@
+namespace HouseClient.HouseManage.Rented
+{
+    /// <summary>
+    /// The unit of RentedHouseInfo.Advance.
+    /// </summary>
+    public enum AdvanceType
+    {
+        Day
+    }
+}

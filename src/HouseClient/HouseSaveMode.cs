@@ -1,0 +1,11 @@
+namespace HouseClient
+{
+    /// <summary>
+    /// Where the user's data is kept; each mode has its own database file.
+    /// </summary>
+    public enum HouseSaveMode
+    {
+        Local,
+        Net
+    }
+}
