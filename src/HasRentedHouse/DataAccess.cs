@@ -200,14 +200,14 @@ namespace HouseClient.HouseManage.HasRentedHouse
                 sb.Append(" and (h.[Title] like @key or h.[AreaName] like @key)");
             }
             // HouseDateTime.MinValue means that bound is off; bounds compare as yyyy-MM-dd
-            // strings.
+            // strings, and an end bound takes in its whole day.
             if (args.RentTimeStart!=HouseDateTime.MinValue)
             {
                 sb.Append(" and r.[RentTime]>='" + args.RentTimeStart.ToString("yyyy-MM-dd") + "'");
             }
             if (args.RentTimeEnd!=HouseDateTime.MinValue)
             {
-                sb.Append(" and r.[RentTime]<='" + args.RentTimeEnd.ToString("yyyy-MM-dd") + "'");
+                sb.Append(" and date(r.[RentTime])<='" + args.RentTimeEnd.ToString("yyyy-MM-dd") + "'");
             }
             if (args.MaturityTimeStart!=HouseDateTime.MinValue)
             {
@@ -215,7 +215,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
             }
             if (args.MaturityTimeEnd!=HouseDateTime.MinValue)
             {
-                sb.Append(" and r.[MaturityTime]<='" + args.MaturityTimeEnd.ToString("yyyy-MM-dd") + "'");
+                sb.Append(" and date(r.[MaturityTime])<='" + args.MaturityTimeEnd.ToString("yyyy-MM-dd") + "'");
             }
             // The SQL column and direction come from the enum member names, so those names must
             // match column names and ASC/DESC.

@@ -80,25 +80,9 @@ namespace HouseManage.Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += delegate
             {
-                foreach (Form form in new List<Form>(OpenForms()))
-                {
-                    if (!form.Modal || seen.Contains(form)) { continue; }
-                    seen.Add(form);
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
-                        form.DialogResult = DialogResult.OK;
-                    }
-                    else if (next < answers.Length)
-                    {
-                        answers[next++](form);
-                    }
-                    else
-                    {
-                        form.Close();
-                    }
-                    return;
-                }
+                timer.Stop();
+                try { AnswerOne(messages, seen, answers, ref next); }
+                finally { timer.Start(); }
             };
             timer.Start();
             try
@@ -110,6 +94,29 @@ namespace HouseManage.Tests
                 timer.Dispose();
             }
             return messages;
+        }
+
+        static void AnswerOne(List<string> messages, HashSet<Form> seen, Action<Form>[] answers, ref int next)
+        {
+            foreach (Form form in new List<Form>(OpenForms()))
+            {
+                if (!form.Modal || seen.Contains(form)) { continue; }
+                seen.Add(form);
+                if (form.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add((string)form.GetType().GetField("msgbox_text", Private).GetValue(form));
+                    form.DialogResult = DialogResult.OK;
+                }
+                else if (next < answers.Length)
+                {
+                    answers[next++](form);
+                }
+                else
+                {
+                    form.Close();
+                }
+                return;
+            }
         }
 
         static IEnumerable<Form> OpenForms()

@@ -216,14 +216,17 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             this.but_Search_Click(null, null);
         }
 
+        /// <summary>
+        /// Mono raises no TextChanged when a DropDownList's selection changes, so the selection
+        /// drives the reload there too.
+        /// </summary>
         private void cbRentStatus_SelectedIndexChanged(object sender, EventArgs e)
         {
-
+            this.but_Search_Click(null, null);
         }
 
         /// <summary>
-        /// The status list is DropDownList, so its text changes only with the selection, and this
-        /// handler drives the reload.
+        /// The status list is DropDownList, so its text changes only with the selection.
         /// </summary>
         private void cbRentStatus_TextChanged(object sender, EventArgs e)
         {

@@ -4,10 +4,14 @@ using System.Windows.Forms;
 namespace HouseClient.UI.Controls
 {
     /// <summary>
-    /// A date box that may be empty: its check box turns the date on and off.
+    /// A date box that may be empty: its check box turns the date on and off, and picking a date
+    /// turns it on.
     /// </summary>
-    public class DevAgeDateTime : DateTimePicker
+    public class DevAgeDateTime : UserControl
     {
+        private CheckBox _check = new CheckBox();
+        private DateTimePicker _picker = new DateTimePicker();
+
         /// <summary>
         /// Called when the value changes.
         /// </summary>
@@ -15,34 +19,46 @@ namespace HouseClient.UI.Controls
 
         public DevAgeDateTime()
         {
-            Format = DateTimePickerFormat.Custom;
-            CustomFormat = "yyyy-MM-dd";
-            ShowCheckBox = true;
-            Checked = false;
+            _check.Dock = DockStyle.Left;
+            _check.Width = 16;
+            _picker.Dock = DockStyle.Fill;
+            _picker.Format = DateTimePickerFormat.Custom;
+            _picker.CustomFormat = "yyyy-MM-dd";
+            Controls.Add(_picker);
+            Controls.Add(_check);
+            Height = _picker.Height;
+            _check.CheckedChanged += delegate { OnValueChanged(); };
+            _picker.ValueChanged += delegate
+            {
+                if (_check.Checked)
+                {
+                    OnValueChanged();
+                }
+                _check.Checked = true;
+            };
         }
 
         /// <summary>
         /// The date, or null when the box is empty.
         /// </summary>
-        public new object Value
+        public object Value
         {
-            get { return Checked ? (object)base.Value.Date : null; }
+            get { return _check.Checked ? (object)_picker.Value.Date : null; }
             set
             {
-                Checked = value != null;
                 if (value != null)
                 {
-                    base.Value = Convert.ToDateTime(value);
+                    _picker.Value = Convert.ToDateTime(value);
                 }
+                _check.Checked = value != null;
             }
         }
 
-        protected override void OnValueChanged(EventArgs eventargs)
+        private void OnValueChanged()
         {
-            base.OnValueChanged(eventargs);
             if (ValueChangedHandler != null)
             {
-                ValueChangedHandler(this, eventargs);
+                ValueChangedHandler(this, EventArgs.Empty);
             }
         }
     }
