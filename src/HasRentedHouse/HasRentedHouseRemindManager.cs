@@ -112,7 +112,10 @@ namespace HouseClient.HouseManage.HasRentedHouse
 
                 // The handler is called only when at least one house needs attention.
                 if (remind.ChargeCount + remind.MaturityCount > 0)
+                {
                     HasRentedHouseRemindHandler.Invoke(remind);
+                    RentHouseConfig.LastRemindTime = DateTime.Now;
+                }
 
             }
             catch(Exception ex)

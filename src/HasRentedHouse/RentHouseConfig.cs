@@ -104,6 +104,19 @@ namespace HouseClient.HouseManage.HasRentedHouse
             }
         }
 
+        /// <summary>
+        /// Set after a reminder is shown, so that none is shown again today.
+        /// </summary>
+        public static DateTime LastRemindTime
+        {
+            get { return _lastRemindTime; }
+            set
+            {
+                _lastRemindTime = value;
+                Save();
+            }
+        }
+
         public static bool HasRemindedToday
         {
             get

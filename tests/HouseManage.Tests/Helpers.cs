@@ -25,6 +25,11 @@ namespace HouseManage.Tests
             _db.ExecuteNonQuery("delete from RentedHouseInfo; delete from HouseList;");
         }
 
+        public static void Execute(string sql)
+        {
+            _db.ExecuteNonQuery(sql);
+        }
+
         public static int AddListing(string title, string areaName, int roomCount = 2, double buildArea = 80, double price = 2000, string status = "有效", int userId = 7)
         {
             _db.ExecuteNonQuery("insert into HouseList (UserId, DataType, RootType, Title, AreaName, ShortPy, Py, UserDefineCode, HouseType, RoomCount, BuildArea, Price, HouseOri, HouseFloor, FitmentType, HouseAge, HouseStatus) values (@u, 1, 0, @t, @a, '', '', @a, '两室', @r, @b, @p, '南', '3/6', '简装', '2010', @s);",

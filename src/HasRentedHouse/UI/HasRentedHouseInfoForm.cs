@@ -89,8 +89,8 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             RentedHouseInfo info = DataAccess.GetRentHouseInfo(_rentedGuid);
             if (info != null)
             {
-                picker_RentTime.Text = info.RentTime.ToString();
-                picker_MaturityTime.Text = info.MaturityTime.ToString();
+                picker_RentTime.Value = info.RentTime;
+                picker_MaturityTime.Value = info.MaturityTime;
                 // The combo boxes are editable, so stored values outside the list still show here;
                 // TryGetRentHouseInfo parses whatever text is present.
                 cbb_PayCycleOfMonth.Text = info.PayCycleOfMonth.ToString();

@@ -22,7 +22,7 @@ namespace HouseCommon.Helper
             {
                 Directory.CreateDirectory(LogManager.LogPath);
                 string file = Path.Combine(LogManager.LogPath, _prefix + DateTime.Now.ToString("yyyyMMdd") + ".log");
-                string entry = string.Format("{0:yyyy-MM-dd HH:mm:ss} ERROR {1} {2} {3}", DateTime.Now, tag, msg, ex);
+                string entry = string.Format("{0:yyyy-MM-dd HH:mm:ss} {1} {2} {3}", DateTime.Now, tag, msg, ex);
                 File.AppendAllText(file, entry.TrimEnd() + Environment.NewLine);
             }
         }
