@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Web;
 using HouseClient.HouseManage.Rented;
 
@@ -17,6 +18,12 @@ namespace HouseClient.HouseManage.HasRentedHouse
         public static string ServiceUrl = StringResource.ServerHost + "Handler/RentedServiceHandler.ashx?o={0}&c={1}";
 
         /// <summary>
+        /// The key the credential is encrypted with. Read once, with ServiceUrl: under Mono the
+        /// settings read empty once HttpUtility has loaded System.Web's configuration.
+        /// </summary>
+        private static string CredentialKey = ConfigurationManager.AppSettings["CredentialKey"];
+
+        /// <summary>
         /// 访问凭证
         /// </summary>
         public static string Credential
@@ -26,7 +33,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
                 // Built fresh on every read, so it always reflects the user logged in at call
                 // time.
                 string c = string.Format("u={0}&p={1}", HouseGlobal.CurrentUser.UserId, HouseGlobal.CurrentUser.Password);
-                c = AESHelper.Encode(c, "YOUR_AES_KEY");
+                c = AESHelper.Encode(c, CredentialKey);
                 // URL-encoded after encryption so the encrypted text survives intact as the c
                 // query parameter.
                 c = HttpUtility.UrlEncode(c);

@@ -61,6 +61,9 @@ namespace HouseManage.Tests
                 Assert.Equal(new[] { "大" }, Titles(form));
                 Ui.Get<NumericTextBox>(form, "txtRentEndPrice").Text = "8000";
                 Assert.Empty(Titles(form));
+                Ui.Get<NumericTextBox>(form, "txtRentStartPrice").Text = "";
+                Ui.Get<NumericTextBox>(form, "txtRentEndPrice").Text = "3000.5";
+                Assert.Equal(new[] { "中" }, Titles(form));
             }
         }
 

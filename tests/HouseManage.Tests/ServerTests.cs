@@ -102,6 +102,12 @@ namespace HouseManage.Tests
             }
             Assert.Equal("改", DataAccess.GetRentHouseInfo(record.RentedGuid).Remarks);
             Assert.Equal("改", OnServer().Single().Remarks);
+
+            DataAccess.UpdateRentHouseInfo(new RentedHouseInfo { RentedGuid = "5", HouseId = house, RentTime = DateTime.Today, MaturityTime = DateTime.Today.AddMonths(3), PayCycleOfMonth = 1, Remarks = "五号" });
+            using (HasRentedHouseInfoForm info = new HasRentedHouseInfoForm(DataAccess.GetRentHouseInfo("5").HouseDataSimple, 5))
+            {
+                Assert.Equal("五号", Ui.Get<TextBox>(info, "tb_Remarks").Text);
+            }
         }
 
         [Fact]
@@ -131,6 +137,7 @@ namespace HouseManage.Tests
             Assert.Equal("别处录入", DataAccess.GetRentHouseInfoList().Single().Remarks);
             Assert.Equal(HouseGlobal.CurrentUser.RentedVersion, RentHouseConfig.ClientRentedVersion);
             Assert.Contains(string.Format("<rentedVersion value=\"{0}\" />", HouseGlobal.CurrentUser.RentedVersion), File.ReadAllText(RentHouseConfig.UserRentHouseConfigFile));
+            Assert.Equal(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "TestData", "7", "renthouseconfig.xml"), RentHouseConfig.UserRentHouseConfigFile);
         }
 
         [Fact]

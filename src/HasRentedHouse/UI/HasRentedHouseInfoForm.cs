@@ -17,7 +17,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
         private HouseData _houseData;
 
         public HasRentedHouseInfoForm(HouseData houseData, int rentedGuid)
-            : this(houseData, "")
+            : this(houseData, rentedGuid.ToString())
         { }
         public HasRentedHouseInfoForm(HouseData houseData, string rentedGuid)
             : this()

@@ -305,6 +305,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                         edit.Text = houseData.Title;
                         edit.SetReadonly();
                         edit.ShowDialog();
+                        edit.Dispose();
                     }
                 }
                 else if (name == "dgv_Add")

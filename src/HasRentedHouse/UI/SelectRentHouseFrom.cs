@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
@@ -88,8 +89,9 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                     AddRow(data);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                RemindLogManager.Error(ex.ToString());
             }
         }
 
@@ -124,8 +126,8 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
         private SearchArgs GetSearchArgs()
         {
             // A blank or unparsable number box yields 0, because TryParse writes 0 on failure, and
-            // ToSql skips any bound of 0, so an empty box means no limit. Reusing num is fine
-            // since every TryParse overwrites it.
+            // ToSql skips any bound of 0, so an empty box means no limit. Reusing num and price is
+            // fine since every TryParse overwrites them. The price boxes take two decimals.
             SearchArgs searchArgs = new SearchArgs();
             searchArgs.PageIndex = pgRent.PageIndex;
             // The category index is passed unchanged and becomes the RootType value in ToSql.
@@ -139,10 +141,11 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             searchArgs.StartSize = num;
             int.TryParse(this.txtRentEndAreaSize.Text, out num);
             searchArgs.EndSize = num;
-            int.TryParse(this.txtRentStartPrice.Text, out num);
-            searchArgs.StartPrice = num;
-            int.TryParse(this.txtRentEndPrice.Text, out num);
-            searchArgs.EndPrice = num;
+            decimal price = 0;
+            decimal.TryParse(this.txtRentStartPrice.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out price);
+            searchArgs.StartPrice = price;
+            decimal.TryParse(this.txtRentEndPrice.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out price);
+            searchArgs.EndPrice = price;
             return searchArgs;
         }
 
@@ -697,12 +700,12 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
         /// <summary>
         /// 最小价格
         /// </summary>
-        public int StartPrice;
+        public decimal StartPrice;
 
         /// <summary>
         /// 最大价格
         /// </summary>
-        public int EndPrice;
+        public decimal EndPrice;
 
         public string ToSql()
         {
@@ -787,7 +790,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                 {
                     sb.Append(" AND ");
                 }
-                sb.Append(" Price >= " + StartPrice.ToString());
+                sb.Append(" Price >= " + StartPrice.ToString(CultureInfo.InvariantCulture));
             }
 
             if (EndPrice > 0)
@@ -797,7 +800,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
                     sb.Append(" AND ");
                 }
 
-                sb.Append(" Price <= " + EndPrice.ToString());
+                sb.Append(" Price <= " + EndPrice.ToString(CultureInfo.InvariantCulture));
             }
 
             return sb.ToString();
