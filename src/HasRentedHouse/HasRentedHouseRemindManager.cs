@@ -9,8 +9,6 @@ namespace HouseClient.HouseManage.HasRentedHouse
     public class HasRentedHouseRemindManager
     {
         public static HasRentedHouseRemindHandler HasRentedHouseRemindHandler;
-
-        private static Action _remindAction;
         /// <summary>
         /// 为Main用
         /// </summary>
@@ -99,14 +97,14 @@ namespace HouseClient.HouseManage.HasRentedHouse
 
                 HasRentedHouseRemind remind = new HasRentedHouseRemind();
                 List<RentedHouseInfo> infoList = DataAccess.GetRentHouseInfoList();
-                int removeAfterDays;
+                int days;
                 foreach (RentedHouseInfo info in infoList)
                 {
-                    removeAfterDays = 0;
-                    if (info.IsTimeToRemindOfCharge(out removeAfterDays))
+                    days = 0;
+                    if (info.IsTimeToRemindOfCharge(out days))
                         remind.ChargeCount++;
 
-                    if (info.IsTimeToRemindOfMaturity(out removeAfterDays))
+                    if (info.IsTimeToRemindOfMaturity(out days))
                         remind.MaturityCount++;
                 }
 
@@ -137,13 +135,13 @@ namespace HouseClient.HouseManage.HasRentedHouse
 
             foreach (RentedHouseInfo ri in list)
             {
-                foreach (RentedKeyPair krp in ur.AddResultList)
+                foreach (RentedKeyPair keyPair in ur.AddResultList)
                 {
-                    if (ri.RentedId == krp.ClientKey)
+                    if (ri.RentedId == keyPair.ClientKey)
                     {
                         // Newly added records get their server key before the local save, so later
                         // deletes by RentedGuid match.
-                        ri.RentedGuid = krp.ServerKey;
+                        ri.RentedGuid = keyPair.ServerKey;
                     }
                 }
             }
