@@ -49,7 +49,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
             this.MaturityTimeStart = HouseDateTime.MinValue;
             this.MaturityTimeEnd = HouseDateTime.MinValue;
             this.OrderByArgs = new OrderByArgs();
-            this.PageSize = 30;
+            this.PageSize = HouseDbHelper.PageSize;
         }
     }
 }

@@ -49,8 +49,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
             string url = string.Format(ServiceUrl, "update", Credential);
             // The arguments are posted as a protobuf body and the reply is read back as
             // UpdateResult.
-            UpdateResult ret = ProtobufHttpHelper.Post<UpdateArgs, UpdateResult>(url, updateArgs);
-            return ret;
+            return ProtobufHttpHelper.Post<UpdateArgs, UpdateResult>(url, updateArgs);
         }
 
         /// <param name="getDataArgs"></param>
@@ -58,8 +57,7 @@ namespace HouseClient.HouseManage.HasRentedHouse
         public static GetDataResult Get(GetDataArgs getDataArgs)
         {
             string url = string.Format(ServiceUrl, "get", Credential);
-            GetDataResult ret = ProtobufHttpHelper.Post<GetDataArgs, GetDataResult>(url, getDataArgs);
-            return ret;
+            return ProtobufHttpHelper.Post<GetDataArgs, GetDataResult>(url, getDataArgs);
         }
     }
 }
