@@ -74,9 +74,8 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
         private void LoadData()
         {
             GetRentHouseInfoListSearchArgs searchArgs = GetSearchArgs();
-            // searchArgs goes in by ref so the call can fill in TotalPage, TotalCount and
-            // OrderByArgs; the pager and sort buttons read those values only after the call
-            // returns.
+            // searchArgs goes in by ref so the call can fill in TotalCount, from which TotalPage
+            // follows; the pager reads them only after the call returns.
             List<RentedHouseInfo> list = DataAccess.GetRentHouseInfoList(ref searchArgs);
             SetDgv(list);
             pgRent.SetPager(searchArgs.TotalPage, searchArgs.TotalCount);
