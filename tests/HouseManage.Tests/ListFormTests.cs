@@ -44,10 +44,11 @@ namespace HouseManage.Tests
         public void ShowsRecordsThirtyToAPageAndThePagerMoves()
         {
             int house = Db.AddListing("阳光小区两室", "阳光小区");
+            int lake = Db.AddListing("湖景三室", "翠湖花园");
             Db.AddRecord(house, DateTime.Today.AddMonths(-1), DateTime.Today.AddMonths(2).AddHours(12), 3, 7, "押一付三");
             for (int i = 0; i < 30; i++)
             {
-                Db.AddRecord(house, DateTime.Today.AddMonths(-2), DateTime.Today.AddMonths(10));
+                Db.AddRecord(i < 5 ? lake : house, DateTime.Today.AddMonths(-2), DateTime.Today.AddMonths(10));
             }
             using (HasRentedHouseListForm form = new HasRentedHouseListForm())
             {
@@ -58,6 +59,10 @@ namespace HouseManage.Tests
                     .Split(' ').Select(c => Convert.ToString(row.Cells[c].Value)).ToArray();
                 Assert.Equal(new[] { "阳光小区两室", "阳光小区", "两室", DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd"), DateTime.Today.AddMonths(2).ToString("yyyy-MM-dd"), "3", "7", "押一付三", "" }, cells);
                 Assert.Equal(2, Ui.Get<Pager>(form, "pgRent").PageIndex);
+
+                // A search made on page 2 shows its matches from page 1.
+                Ui.Get<TextBox>(form, "tb_Key").Text = "翠湖";
+                Assert.Equal(5, Column(form, "dgv_Title").Length);
             }
         }
 

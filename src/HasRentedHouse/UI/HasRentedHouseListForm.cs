@@ -351,10 +351,17 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             }
         }
 
+        /// <summary>
+        /// A new search starts at page 1; only the pager's own page change keeps its PageIndex.
+        /// </summary>
         private void but_Search_Click(object sender, EventArgs e)
         {
             try
             {
+                if (sender != pgRent)
+                {
+                    pgRent.PageIndex = 1;
+                }
                 LoadData();
             }
             catch (Exception ex)
@@ -517,7 +524,7 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
         /// </summary>
         private void pgRent_PageIndexChanged(object sender, EventArgs e)
         {
-            but_Search_Click(null, null);
+            but_Search_Click(sender, e);
         }
     }
 }

@@ -55,6 +55,11 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
         /// <param name="e"></param>
         private void but_Search_Click(object sender, EventArgs e)
         {
+            // A new search or filter starts at page 1; only the pager's own page change keeps it.
+            if (sender != pgRent)
+            {
+                pgRent.PageIndex = 1;
+            }
             LoadData();
         }
 
