@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Gipmis.Client.Controls;
 using HouseClient;
 using HouseClient.HouseManage.HasRentedHouse;
 using HouseClient.HouseManage.HasRentedHouse.UI;
@@ -114,15 +115,23 @@ namespace HouseManage.Tests
         public void DeleteIconAsksThenRemovesTheRecordOnTheServerAndLocally()
         {
             int house = Db.AddListing("湖景三室", "翠湖花园");
-            HasRentedHouseRemindManager.Update(new RentedHouseInfo { HouseId = house, RentTime = DateTime.Today, MaturityTime = DateTime.Today.AddMonths(3), PayCycleOfMonth = 1 });
+            RentedHouseInfo record = new RentedHouseInfo { HouseId = house, RentTime = DateTime.Today, MaturityTime = DateTime.Today.AddMonths(3), PayCycleOfMonth = 1 };
+            HasRentedHouseRemindManager.Update(record);
+            for (int i = 0; i < 30; i++)
+            {
+                Db.AddRecord(house, DateTime.Today, DateTime.Today.AddMonths(3));
+            }
             using (HasRentedHouseListForm list = new HasRentedHouseListForm())
             {
+                // The oldest record is alone on page 2; once it is gone, page 1's 30 show.
+                Ui.Call(Ui.Get<Pager>(list, "pgRent"), "MoveTo", 2);
                 List<string> messages = Ui.Answer(() => Ui.ClickCell(list, "dgv_Delete", 0));
                 Assert.Equal(new[] { "确认删除?" }, messages);
-                Assert.Empty(Ui.Get<DataGridView>(list, "dgv").Rows.Cast<DataGridViewRow>());
+                Assert.Equal(30, Ui.Get<DataGridView>(list, "dgv").Rows.Count);
+                Assert.Equal(1, Ui.Get<Pager>(list, "pgRent").PageIndex);
             }
             Assert.Empty(OnServer());
-            Assert.Empty(DataAccess.GetRentHouseInfoList());
+            Assert.Null(DataAccess.GetRentHouseInfo(record.RentedGuid));
         }
 
         [Fact]

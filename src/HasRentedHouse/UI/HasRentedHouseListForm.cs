@@ -77,6 +77,13 @@ namespace HouseClient.HouseManage.HasRentedHouse.UI
             // searchArgs goes in by ref so the call can fill in TotalCount, from which TotalPage
             // follows; the pager reads them only after the call returns.
             List<RentedHouseInfo> list = DataAccess.GetRentHouseInfoList(ref searchArgs);
+            // A delete can leave the page shown past the last page; the last page with rows shows.
+            if (searchArgs.PageIndex > searchArgs.TotalPage && searchArgs.TotalPage > 0)
+            {
+                pgRent.PageIndex = searchArgs.TotalPage;
+                LoadData();
+                return;
+            }
             SetDgv(list);
             pgRent.SetPager(searchArgs.TotalPage, searchArgs.TotalCount);
             SetOrderbyControl(searchArgs.OrderByArgs);
